@@ -254,6 +254,12 @@ _QRCodeDecoder = new QRCodeDecoder();
                             {
                                 pictureBoxQRCode.SizeMode = PictureBoxSizeMode.StretchImage;
                             }
+
+                            // A picture shown on the image tab makes the next press decode it.
+                            if (tabControl.SelectedIndex == 0)
+                            {
+                                menuItemEncodeAndDecode.Text = Resources.QRCodeForm_Decode;
+                            }
                         }
                         else
                         {
