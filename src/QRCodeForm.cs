@@ -239,7 +239,13 @@ _QRCodeDecoder = new QRCodeDecoder();
                 {
                     if (pictureBoxQRCode.Image != value)
                     {
+                        // The replaced picture is released, with the file it was loaded from.
+                        Image oldImage = pictureBoxQRCode.Image;
                         pictureBoxQRCode.Image = value;
+                        if (oldImage != null)
+                        {
+                            oldImage.Dispose();
+                        }
 
                         if (pictureBoxQRCode.Image != null)
                         {
@@ -318,12 +324,28 @@ _QRCodeDecoder = new QRCodeDecoder();
 
         private void menuItemEncode_Click_1(object sender, EventArgs e)
         {
-            EncoderText(textBoxQRCodeText.Text);
+            try
+            {
+                EncoderText(textBoxQRCodeText.Text);
+            }
+            catch (Exception ex)
+            {
+                MessageBox
+.Show(ex.Message);
+            }
         }
 
         private void menuItemDecode_Click(object sender, EventArgs e)
         {
-            DecodeImage(QRCodeImage);
+            try
+            {
+                DecodeImage(QRCodeImage);
+            }
+            catch (Exception ex)
+            {
+                MessageBox
+.Show(ex.Message);
+            }
         }
 
         #region 选择图片按钮
@@ -359,7 +381,8 @@ _QRCodeDecoder = new QRCodeDecoder();
 
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        using (Graphics graphics = Graphics.FromImage(QRCodeImage))
+                        // GDI+ makes no Graphics for an indexed picture, such as one opened from a GIF.
+                        using (Graphics graphics = (QRCodeImage.PixelFormat & PixelFormat.Indexed) == 0 ? Graphics.FromImage(QRCodeImage) : null)
                         {
                             FileInfo fileInfo = new FileInfo(saveFileDialog.FileName);
 

@@ -1,18 +1,22 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Fennerel.Mobile.LorreTra.Properties;
 using Xunit;
 
 namespace Fennerel.Mobile.LorreTra.Tests
 {
-    // Drives the real form through its own menu items and controls; no test reaches a dialog.
+    // Drives the real form through its own menu items and controls; message boxes are answered
+    // by a timer, and no test reaches a file dialog.
     public class QRCodeFormTests : IDisposable
     {
         readonly QRCodeForm form = new QRCodeForm();
         readonly TabControl tabControl;
         readonly TextBox textBox;
         readonly PictureBox pictureBox;
+        readonly Timer messageBoxAnswerer = new Timer { Interval = 100 };
 
         public QRCodeFormTests()
         {
@@ -25,6 +29,7 @@ namespace Fennerel.Mobile.LorreTra.Tests
 
         public void Dispose()
         {
+            messageBoxAnswerer.Dispose();
             form.Dispose();
         }
 
@@ -43,6 +48,31 @@ namespace Fennerel.Mobile.LorreTra.Tests
                 }
             }
             throw new ArgumentException(text);
+        }
+
+        // Answers each message box the form shows with the given result and returns their texts.
+        // Mono keeps a message box's text in its private field msgbox_text.
+        List<string> AnswerMessageBoxes(DialogResult answer)
+        {
+            var messages = new List<string>();
+            messageBoxAnswerer.Tick += delegate
+            {
+                Form box = null;
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open != form && open.Modal)
+                    {
+                        box = open;
+                    }
+                }
+                if (box != null)
+                {
+                    messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = answer;
+                }
+            };
+            messageBoxAnswerer.Start();
+            return messages;
         }
 
         [Fact]
@@ -82,10 +112,24 @@ namespace Fennerel.Mobile.LorreTra.Tests
             tabControl.SelectedIndex = 1;
             textBox.Text = new string('q', 8000);
 
-            Exception error = Assert.Throws<Exception>(() => MenuCommand("Encode").PerformClick());
+            List<string> messages = AnswerMessageBoxes(DialogResult.OK);
 
-            Assert.Equal(Resources.QRCodeForm_OutStringLength, error.Message);
+            MenuCommand("Encode").PerformClick();
+
+            Assert.Equal(new[] { Resources.QRCodeForm_OutStringLength }, messages);
             Assert.Null(form.QRCodeImage);
+        }
+
+        [Fact]
+        public void DecodeOfPictureWithoutCodeAsksThenShowsNotDecoded()
+        {
+            form.QRCodeImage = new Bitmap(100, 100);
+            List<string> messages = AnswerMessageBoxes(DialogResult.Yes);
+
+            MenuCommand("Decode").PerformClick();
+
+            Assert.Equal(new[] { Resources.RegisterForm_Retry, Resources.QRCodeForm_NotDecoder }, messages);
+            Assert.Equal(0, tabControl.SelectedIndex);
         }
 
         [Fact]
