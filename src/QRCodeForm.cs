@@ -18,14 +18,12 @@ namespace Fennerel.Mobile.LorreTra
         /// <summary>
         /// QRCode编码
         /// </summary>
-        QRCodeEncoder
-_QRCodeEncoder = new QRCodeEncoder();
+        QRCodeEncoder _QRCodeEncoder = new QRCodeEncoder();
 
         /// <summary>
         /// QRCode解码
         /// </summary>
-        QRCodeDecoder
-_QRCodeDecoder = new QRCodeDecoder();
+        QRCodeDecoder _QRCodeDecoder = new QRCodeDecoder();
 
         public QRCodeForm()
         {
@@ -35,8 +33,7 @@ _QRCodeDecoder = new QRCodeDecoder();
             }
             catch (Exception ex)
             {
-                MessageBox
-.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -61,8 +58,7 @@ _QRCodeDecoder = new QRCodeDecoder();
             }
             catch (Exception ex)
             {
-                MessageBox
-.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -108,8 +104,7 @@ _QRCodeDecoder = new QRCodeDecoder();
             }
             catch (Exception ex)
             {
-                MessageBox
-.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -141,8 +136,7 @@ _QRCodeDecoder = new QRCodeDecoder();
                         // Because the inner catch swallows every search failure, points stays null
                         // and the question is asked.
                         if ((points != null && points.Length >= 3) ||
-                            MessageBox
-.Show(Resources.RegisterForm_Retry, Resources.RegisterForm_Confirmation, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                            MessageBox.Show(Resources.RegisterForm_Retry, Resources.RegisterForm_Confirmation, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
                             // Decodes with Encoding.Default, the same encoding EncoderText sets,
                             // so a code made on this device reads back to the same text.
@@ -281,8 +275,7 @@ _QRCodeDecoder = new QRCodeDecoder();
                 catch (Exception ex)
                 {
                     // Errors from the setter are shown here and never reach the caller.
-                    MessageBox
-.Show(ex.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -317,8 +310,7 @@ _QRCodeDecoder = new QRCodeDecoder();
             }
             catch (Exception ex)
             {
-                MessageBox
-.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -330,8 +322,7 @@ _QRCodeDecoder = new QRCodeDecoder();
             }
             catch (Exception ex)
             {
-                MessageBox
-.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -343,8 +334,7 @@ _QRCodeDecoder = new QRCodeDecoder();
             }
             catch (Exception ex)
             {
-                MessageBox
-.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -359,8 +349,7 @@ _QRCodeDecoder = new QRCodeDecoder();
             selectPicture.CameraAccess = true;
             selectPicture.Filter = "All files|*.*";
 
-            if (selectPicture.ShowDialog
-() == DialogResult.OK &&
+            if (selectPicture.ShowDialog() == DialogResult.OK &&
                 selectPicture.FileName.Length > 0)
             {
                 QRCodeImage = new Bitmap(selectPicture.FileName);
@@ -409,8 +398,7 @@ _QRCodeDecoder = new QRCodeDecoder();
             }
             catch (Exception ex)
             {
-                MessageBox
-.Show(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
 
