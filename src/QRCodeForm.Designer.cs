@@ -70,7 +70,7 @@ namespace Fennerel.Mobile.LorreTra
             // menuItemEncodeAndDecode
             // 
             this.menuItemEncodeAndDecode.Text = "Photo";
-            this.menuItemEncodeAndDecode.Click += new System.EventHandler(this.menuItemEncode_Click);
+            this.menuItemEncodeAndDecode.Click += new System.EventHandler(this.menuItemEncodeAndDecode_Click);
             // 
             // menuItemMenu
             // 
@@ -100,7 +100,7 @@ namespace Fennerel.Mobile.LorreTra
             // menuItemEncode
             // 
             this.menuItemEncode.Text = "Encode";
-            this.menuItemEncode.Click += new System.EventHandler(this.menuItemEncode_Click_1);
+            this.menuItemEncode.Click += new System.EventHandler(this.menuItemEncode_Click);
             // 
             // menuItemDecode
             // 

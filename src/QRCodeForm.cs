@@ -84,7 +84,7 @@ namespace Fennerel.Mobile.LorreTra
             }
         }
 
-        private void menuItemEncode_Click(object sender, EventArgs e)
+        private void menuItemEncodeAndDecode_Click(object sender, EventArgs e)
         {
             try
             {
@@ -314,7 +314,7 @@ namespace Fennerel.Mobile.LorreTra
             }
         }
 
-        private void menuItemEncode_Click_1(object sender, EventArgs e)
+        private void menuItemEncode_Click(object sender, EventArgs e)
         {
             try
             {
