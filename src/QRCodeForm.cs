@@ -93,7 +93,7 @@ namespace Fennerel.Mobile.LorreTra
                 switch (tabControl.SelectedIndex)
                 {
                     case 1:
-                        EncoderText(textBoxQRCodeText.Text);
+                        EncodeText(textBoxQRCodeText.Text);
                         break;
                     case 0:
                         DecodeImage(QRCodeImage);
@@ -138,7 +138,7 @@ namespace Fennerel.Mobile.LorreTra
                         if ((points != null && points.Length >= 3) ||
                             MessageBox.Show(Resources.RegisterForm_Retry, Resources.RegisterForm_Confirmation, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                            // Decodes with Encoding.Default, the same encoding EncoderText sets,
+                            // Decodes with Encoding.Default, the same encoding EncodeText sets,
                             // so a code made on this device reads back to the same text.
                             textBoxQRCodeText.Text = QRCodeDecoder.Decode(bitmap, System.Text.Encoding.Default);
 
@@ -181,7 +181,7 @@ namespace Fennerel.Mobile.LorreTra
             }
         }
 
-        private void EncoderText(string text)
+        private void EncodeText(string text)
         {
             // Empty or null text does nothing and raises no error.
             if (!String.IsNullOrEmpty(text))
@@ -318,7 +318,7 @@ namespace Fennerel.Mobile.LorreTra
         {
             try
             {
-                EncoderText(textBoxQRCodeText.Text);
+                EncodeText(textBoxQRCodeText.Text);
             }
             catch (Exception ex)
             {
